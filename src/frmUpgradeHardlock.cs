@@ -296,7 +296,7 @@ namespace UpgradeHardlock
             DXid = DongleXID();
             string sDXid = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DXid).Replace("$", "");
 
-            Int64 id = RockeyID();
+            Int32 id = RockeyID();
             string Id;
 
             if (id == 0 && sDXid == "0")
@@ -409,7 +409,7 @@ namespace UpgradeHardlock
             DXid = DongleXID();
             string sDXid = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DXid).Replace("$", "");
 
-            Int64 id = RockeyID();
+            Int32 id = RockeyID();
             string Id;
 
             if (id == 0 && sDXid == "0")
@@ -522,7 +522,7 @@ namespace UpgradeHardlock
             string sDXid = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DXid).Replace("$", "");
             bool NangCapChoDelta = false;
 
-            Int64 id = RockeyID();
+            Int32 id = RockeyID();
             string Id;
 
             if (id == 0 && sDXid == "0")
