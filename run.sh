@@ -13,7 +13,7 @@ dotnet build stubs/server
 dotnet build src
 [ "$1" = build ] && exit 0
 mono stubs/server/bin/Debug/net48/RockeyServer.exe & server=$!
-trap 'kill $server' EXIT
+trap 'kill $server 2>/dev/null' EXIT
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/80) 2>/dev/null && break; sleep 0.2; done
 case "$1" in
     test) xvfb-run -a dotnet test tests ;;
