@@ -235,14 +235,15 @@ namespace UpgradeHardlock
         private bool isInternetConnectionAvailable()
         {
             bool isInternetConnectionAvailable = false;
-            System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
+            // Thu noi toi cong HTTP cua may chu; ping co the bi chan hoac tre hon 10 ms
+            System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient();
             try
             {
-                System.Net.NetworkInformation.PingReply reply = ping.Send("www.dongle-vendor.example", 10);
-                isInternetConnectionAvailable = (reply.Status == System.Net.NetworkInformation.IPStatus.Success);
+                isInternetConnectionAvailable = client.ConnectAsync("www.dongle-vendor.example", 80).Wait(5000);
             }
             catch
             { }
+            client.Close();
             return isInternetConnectionAvailable;
         }
         private string HTTPRequest(string Request)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -200,6 +201,8 @@ public class FormTests
         Assert.DoesNotContain("|", Service("CheckEsconUpgradeRequest", "SDX_31415926"));
     }
 
+    const string IgnorePing = "/proc/sys/net/ipv4/icmp_echo_ignore_all";
+
     [Fact]
     public void SendRequest_FilesWhatWasTypedAndResendsWhenAnswered()
     {
@@ -213,7 +216,11 @@ public class FormTests
             Assert.Equal(Typed, kept.Skip(1).Take(11));
 
             messages.Clear();
-            Send(form, new[] { "Đặng Thị Thuỳ Linh" }.Concat(Typed.Skip(1)).ToArray());
+            // The service's host answers no ping
+            string pingAnswered = File.ReadAllText(IgnorePing);
+            File.WriteAllText(IgnorePing, "1");
+            try { Send(form, new[] { "Đặng Thị Thuỳ Linh" }.Concat(Typed.Skip(1)).ToArray()); }
+            finally { File.WriteAllText(IgnorePing, pingAnswered); }
             Assert.StartsWith("Yêu cầu nâng cấp cho khoá cứng này đã được gửi vào ngày " + kept[0], messages[0]);
             Assert.Equal("Đặng Thị Thuỳ Linh", Service("CheckEsconUpgradeRequest", "SDX_5E6F7A8B").Split('|')[1]);
         });
