@@ -363,7 +363,7 @@ namespace UpgradeHardlock
                         if (lblTenKhachHang.Text.Contains("Delta ("))
                             hoten = txtTenNSD.Text + " <br/> " + lblTenKhachHang.Text;
                         sUriQuery = "http://r4.dongle-vendor.example/rockey4.php?Command=EsconUpgradeRequest&";
-                        sUriQuery += string.Format("HID={0}&TenNSD={1}&DiaChiNSD={2}&SoDienThoaiNSD={3}&SoDiDongNSD={4}&EmailNSD={5}&TenCTY={6}&SoDienThoaiCTY={7}&FaxCTY={8}&MaSoThueCTY={9}&DaiDienCTY={10}&ChucVuCTY={11}&NgayYeuCau={12}", Id, hoten, txtDiaChiNSD.Text, txtDienThoaiNSD.Text, txtDiDongNSD.Text, txtEmailNSD.Text, txtTenCongTy.Text, txtDienThoaiCTy.Text, txtFaxCTy.Text, txtMaSoThueCTy.Text, txtDaiDienCTy.Text, txtChucVuCTy.Text, DateTime.Now);
+                        sUriQuery += string.Format("HID={0}&TenNSD={1}&DiaChiNSD={2}&SoDienThoaiNSD={3}&SoDiDongNSD={4}&EmailNSD={5}&TenCTY={6}&SoDienThoaiCTY={7}&FaxCTY={8}&MaSoThueCTY={9}&DaiDienCTY={10}&ChucVuCTY={11}&NgayYeuCau={12}", Id, Uri.EscapeDataString(hoten), Uri.EscapeDataString(txtDiaChiNSD.Text), Uri.EscapeDataString(txtDienThoaiNSD.Text), Uri.EscapeDataString(txtDiDongNSD.Text), Uri.EscapeDataString(txtEmailNSD.Text), Uri.EscapeDataString(txtTenCongTy.Text), Uri.EscapeDataString(txtDienThoaiCTy.Text), Uri.EscapeDataString(txtFaxCTy.Text), Uri.EscapeDataString(txtMaSoThueCTy.Text), Uri.EscapeDataString(txtDaiDienCTy.Text), Uri.EscapeDataString(txtChucVuCTy.Text), DateTime.Now);
                         response = HTTPRequest(sUriQuery);
                         if (response == "EsconUpgradeRequest Success")
                         {
@@ -385,7 +385,7 @@ namespace UpgradeHardlock
                     if (lblTenKhachHang.Text.Contains("Delta ("))
                         hoten = txtTenNSD.Text + " <br/> " + lblTenKhachHang.Text;
                     sUriQuery = "http://r4.dongle-vendor.example/rockey4.php?Command=EsconUpgradeRequest&";
-                    sUriQuery += string.Format("HID={0}&TenNSD={1}&DiaChiNSD={2}&SoDienThoaiNSD={3}&SoDiDongNSD={4}&EmailNSD={5}&TenCTY={6}&SoDienThoaiCTY={7}&FaxCTY={8}&MaSoThueCTY={9}&DaiDienCTY={10}&ChucVuCTY={11}&NgayYeuCau={12}", Id, hoten, txtDiaChiNSD.Text, txtDienThoaiNSD.Text, txtDiDongNSD.Text, txtEmailNSD.Text, txtTenCongTy.Text, txtDienThoaiCTy.Text, txtFaxCTy.Text, txtMaSoThueCTy.Text, txtDaiDienCTy.Text, txtChucVuCTy.Text, DateTime.Now);
+                    sUriQuery += string.Format("HID={0}&TenNSD={1}&DiaChiNSD={2}&SoDienThoaiNSD={3}&SoDiDongNSD={4}&EmailNSD={5}&TenCTY={6}&SoDienThoaiCTY={7}&FaxCTY={8}&MaSoThueCTY={9}&DaiDienCTY={10}&ChucVuCTY={11}&NgayYeuCau={12}", Id, Uri.EscapeDataString(hoten), Uri.EscapeDataString(txtDiaChiNSD.Text), Uri.EscapeDataString(txtDienThoaiNSD.Text), Uri.EscapeDataString(txtDiDongNSD.Text), Uri.EscapeDataString(txtEmailNSD.Text), Uri.EscapeDataString(txtTenCongTy.Text), Uri.EscapeDataString(txtDienThoaiCTy.Text), Uri.EscapeDataString(txtFaxCTy.Text), Uri.EscapeDataString(txtMaSoThueCTy.Text), Uri.EscapeDataString(txtDaiDienCTy.Text), Uri.EscapeDataString(txtChucVuCTy.Text), DateTime.Now);
                     response = HTTPRequest(sUriQuery);
                     if (response == "EsconUpgradeRequest Success")
                     {
