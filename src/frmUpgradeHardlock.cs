@@ -617,7 +617,7 @@ namespace UpgradeHardlock
                 }
                 catch { }
                 
-                initToolMainForm.Destroy();
+                if (initToolMainForm != null) initToolMainForm.Destroy();
 
 
                 if (sDXid != "SDX_" + uid)
