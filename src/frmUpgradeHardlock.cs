@@ -19,7 +19,7 @@ namespace UpgradeHardlock
         private static string uid;
 
         const uint WM_COMMAND = 0x111;
-        const int BN_CLICKED = 245;
+        const int BM_CLICK = 245;
         const int SW_HIDE = 0;
         const string NOT_FOUND_MESSAGE = "Can not find Secure DongleX";
 
@@ -608,7 +608,7 @@ namespace UpgradeHardlock
                     Win32Window txtFocus = initToolMainForm.Children[2].Children[0].Children[2];
                     txtFocus.Text = "<init-tool-password>";
                     Win32Window btn = initToolMainForm.Children[1];
-                    SendMessage((int)(IntPtr)btn.hWnd, BN_CLICKED, 0, IntPtr.Zero);
+                    SendMessage((int)(IntPtr)btn.hWnd, BM_CLICK, 0, IntPtr.Zero);
 
                     // Doi mot chut de write toan bo du lieu vao khoa
                     Thread.Sleep(100);
