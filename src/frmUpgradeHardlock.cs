@@ -608,7 +608,7 @@ namespace UpgradeHardlock
                     Win32Window txtFocus = initToolMainForm.Children[2].Children[0].Children[2];
                     txtFocus.Text = "<init-tool-password>";
                     Win32Window btn = initToolMainForm.Children[1];
-                    SendMessage((int)(IntPtr)btn.hWnd, BM_CLICK, 0, IntPtr.Zero);
+                    SendMessage((int)btn.hWnd, BM_CLICK, 0, IntPtr.Zero);
 
                     // Doi mot chut de write toan bo du lieu vao khoa
                     Thread.Sleep(100);
