@@ -323,10 +323,10 @@ namespace UpgradeHardlock
                 }
                 else if (deltaLimitatedID != "")
                 {
-                    string[] tt1 = deltaLimitatedID.Split('|');
-                    if (tt1.GetUpperBound(0) > 2)
+                    string[] tt = deltaLimitatedID.Split('|');
+                    if (tt.GetUpperBound(0) > 2)
                     {
-                        sDXid = tt1[0];
+                        sDXid = tt[0];
                         grNangCap.Enabled = true;
                     }
                 }
@@ -436,10 +436,10 @@ namespace UpgradeHardlock
                 }
                 else if (deltaLimitatedID != "")
                 {
-                    string[] tt2 = deltaLimitatedID.Split('|');
-                    if (tt2.GetUpperBound(0) > 2)
+                    string[] tt = deltaLimitatedID.Split('|');
+                    if (tt.GetUpperBound(0) > 2)
                     {
-                        sDXid = tt2[0];
+                        sDXid = tt[0];
                         grNangCap.Enabled = true;
                     }
                 }
