@@ -84,10 +84,10 @@ namespace UpgradeHardlock
             {
                 // Không tìm thấy cả 2 khoóa
                 // Check thử Dongle Delta để xem là nó bắt cắm bao nhiêu khóa
-                IntPtr DelpDXid;
+                IntPtr DeltaDXid;
                 string deltaLimitatedID;
-                DelpDXid = ReadDeltaDongleX();
-                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DelpDXid).Replace("$", "");
+                DeltaDXid = ReadDeltaDongleX();
+                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DeltaDXid).Replace("$", "");
                 if (deltaLimitatedID == "0")
                 {
                     //Can not find Secure DongleX
@@ -304,10 +304,10 @@ namespace UpgradeHardlock
             {
                 // Không tìm thấy cả 2 khoóa
                 // Check thử Dongle Delta để xem là nó bắt cắm bao nhiêu khóa
-                IntPtr DelpDXid;
+                IntPtr DeltaDXid;
                 string deltaLimitatedID;
-                DelpDXid = ReadDeltaDongleX();
-                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DelpDXid).Replace("$", "");
+                DeltaDXid = ReadDeltaDongleX();
+                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DeltaDXid).Replace("$", "");
                 if (deltaLimitatedID == "0")
                 {
                     //Can not find Secure DongleX
@@ -417,10 +417,10 @@ namespace UpgradeHardlock
             {
                 // Không tìm thấy cả 2 khoóa
                 // Check thử Dongle Delta
-                IntPtr DelpDXid;
+                IntPtr DeltaDXid;
                 string deltaLimitatedID;
-                DelpDXid = ReadDeltaDongleX();
-                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DelpDXid).Replace("$", "");
+                DeltaDXid = ReadDeltaDongleX();
+                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DeltaDXid).Replace("$", "");
                 if (deltaLimitatedID == "0")
                 {
                     //Can not find Secure DongleX
@@ -530,10 +530,10 @@ namespace UpgradeHardlock
             {
                 // Không tìm thấy cả 2 khoóa
                 // Check thử Dongle Delta để xem là nó bắt cắm bao nhiêu khóa
-                IntPtr DelpDXid;
+                IntPtr DeltaDXid;
                 string deltaLimitatedID;
-                DelpDXid = ReadDeltaDongleX();
-                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DelpDXid).Replace("$", "");
+                DeltaDXid = ReadDeltaDongleX();
+                deltaLimitatedID = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(DeltaDXid).Replace("$", "");
                 if (deltaLimitatedID == "0")
                 {
                     //Can not find Secure DongleX
